@@ -19,7 +19,7 @@ public class select : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The button-down frame only records the anchor, so a click without dragging leaves
-		// selectionRect from the previous drag.
+		// selectionRect empty, as the last release left it.
 		if (Input.GetMouseButtonDown(0))
         {
             originalPos.x = Input.mousePosition.x;
@@ -38,7 +38,7 @@ public class select : MonoBehaviour {
             drawRect = true;
         } else if (Input.GetMouseButtonUp(0)) {
             // Without left Ctrl the previous selection is recoloured blue and dropped; with it,
-            // new hits are appended, so an object can be added twice.
+            // new hits are appended once.
             if (selected.Count > 0 && !Input.GetKey("left ctrl"))
             {
                 foreach (Transform displayedObj in selected)
@@ -50,8 +50,9 @@ public class select : MonoBehaviour {
             foreach (Transform objecT in selectables)
             {
                 // Objects behind the camera also project to a screen point, so they can be
-                // selected too.
-                if (selectionRect.Contains(camera.WorldToScreenPoint(objecT.position)))
+                // kept out only by z.
+                Vector3 onScreen = camera.WorldToScreenPoint(objecT.position);
+                if (onScreen.z > 0 && !selected.Contains(objecT) && selectionRect.Contains(onScreen))
                 {
                     selected.Add(objecT);
                     selected.Find(delegate(Transform bk) { return bk == objecT; }).renderer.material.color = Color.green;
@@ -59,6 +60,7 @@ public class select : MonoBehaviour {
             }
             
 
+            selectionRect = new Rect();
             drawRect = false;
         }
 	}

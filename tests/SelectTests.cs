@@ -12,9 +12,10 @@ public class SelectTests {
 
 	[Fact]
 	public void DragSelect() {
-		var script = Player.Scene(new(0, 0, 5), new(-2, 0, 5));
-		Assert.Equal(new[] { Color.green, default }, Play(script, "300 220 mouse", "340 260 mouse", "340 260"));
-		Assert.Equal(new[] { Color.blue, Color.green }, Play(script, "100 220 mouse", "150 260 mouse", "150 260"));
+		var script = Player.Scene(new(0, 0, 5), new(-2, 0, 5), new(0, 0, -5));
+		Assert.Equal(new[] { Color.green, default, default }, Play(script, "300 220 mouse", "340 260 mouse", "340 260"));
+		Assert.Equal(new[] { Color.blue, Color.green, default }, Play(script, "100 220 mouse", "150 260 mouse", "150 260"));
+		Assert.Equal(new[] { Color.blue, Color.blue, default }, Play(script, "0 0 mouse", "0 0"));
 	}
 
 	[Fact]
