@@ -70,6 +70,7 @@ public class select : MonoBehaviour {
 		texture.Apply();
 		GUI.skin.box.normal.background = texture;
 		GUI.skin.box.border = new RectOffset(6, 6, 6, 6);
+		GUI.color = color;
 		GUI.Box(position, GUIContent.none);
     }
 

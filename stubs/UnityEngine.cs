@@ -21,7 +21,6 @@ namespace UnityEngine {
 		public static float Abs(float f) => Math.Abs(f);
 	}
 	public static class Screen { public static int width = 640, height = 480; }
-	// A pinhole at the origin looking along +z.
 	public class Camera {
 		public Vector3 WorldToScreenPoint(Vector3 p) => new(Screen.width / 2 + Screen.height * p.x / p.z, Screen.height / 2 + Screen.height * p.y / p.z, p.z);
 	}
@@ -43,7 +42,7 @@ namespace UnityEngine {
 	public class GUIContent { public static GUIContent none = new(); }
 	// Box prints what a renderer would draw.
 	public static class GUI {
-		public static GUISkin skin = new();
+		public static GUISkin skin = new(); public static Color color;
 		public static void Box(Rect position, GUIContent content) => Console.WriteLine($"box {position}");
 	}
 }
