@@ -55,7 +55,7 @@ public class select : MonoBehaviour {
                 if (onScreen.z > 0 && !selected.Contains(objecT) && selectionRect.Contains(onScreen))
                 {
                     selected.Add(objecT);
-                    selected.Find(delegate(Transform bk) { return bk == objecT; }).renderer.material.color = Color.green;
+                    objecT.renderer.material.color = Color.green;
                 }
             }
             
