@@ -47,15 +47,15 @@ public class select : MonoBehaviour {
                 }
                 selected.Clear();
             }
-            foreach (Transform objecT in selectables)
+            foreach (Transform selectable in selectables)
             {
                 // Objects behind the camera also project to a screen point, so they can be
                 // kept out only by z.
-                Vector3 onScreen = camera.WorldToScreenPoint(objecT.position);
-                if (onScreen.z > 0 && !selected.Contains(objecT) && selectionRect.Contains(onScreen))
+                Vector3 onScreen = camera.WorldToScreenPoint(selectable.position);
+                if (onScreen.z > 0 && !selected.Contains(selectable) && selectionRect.Contains(onScreen))
                 {
-                    selected.Add(objecT);
-                    objecT.renderer.material.color = Color.green;
+                    selected.Add(selectable);
+                    selectable.renderer.material.color = Color.green;
                 }
             }
             
