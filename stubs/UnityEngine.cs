@@ -42,7 +42,8 @@ namespace UnityEngine {
 	public class GUIContent { public static GUIContent none = new(); }
 	// Box prints what a renderer would draw.
 	public static class GUI {
-		public static GUISkin skin = new(); public static Color color;
+		public static GUISkin skin = new();
+		public static Color color;
 		public static void Box(Rect position, GUIContent content) => Console.WriteLine($"box {position}");
 	}
 }
